@@ -108,5 +108,18 @@ namespace Dictionary_Presentation_Layer.Tests
             Assert.Equal(new[] { "a lamp", "having little weight", "The natural agent that makes things visible" },
                 sorted.Cast<Definition>().Select(definition => definition.Text));
         }
+
+        [Fact]
+        public void DictionaryImages_LoadsTheIconsAndButtonImages()
+        {
+            DictionaryImages images = new DictionaryImages(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Images"));
+            PropertyInfo[] properties = typeof(DictionaryImages).GetProperties(BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.Equal(6, properties.Length);
+            foreach (PropertyInfo property in properties)
+            {
+                object image = property.GetValue(images);
+                Assert.Equal(new Size(24, 24), image is Icon ? ((Icon)image).Size : ((Image)image).Size);
+            }
+        }
     }
 }
