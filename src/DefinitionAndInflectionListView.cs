@@ -42,7 +42,7 @@ namespace Dictionary_Presentation_Layer
             if (definition.Inflections != null && definition.Inflections.Length == 1)
             {
                 string inflectionText = definition.Inflections[0].Text; // DIC-201
-                if (!inflectionText.EndsWith("."))
+                if (inflectionText != null && !inflectionText.EndsWith("."))
                 {
                     inflectionText += ".";
                 }

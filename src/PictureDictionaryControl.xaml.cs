@@ -28,6 +28,7 @@ namespace Dictionary_Presentation_Layer
             using (MemoryStream stream = new MemoryStream())
             {
                 ((System.Drawing.Bitmap)value).Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                stream.Position = 0;
                 BitmapImage image = new BitmapImage();
                 image.BeginInit();
                 image.CacheOption = BitmapCacheOption.OnLoad;

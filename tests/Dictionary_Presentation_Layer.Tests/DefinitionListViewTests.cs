@@ -102,6 +102,14 @@ namespace Dictionary_Presentation_Layer.Tests
         }
 
         [Fact]
+        public void DefinitionAndInflectionListView_ShowsADefinitionWhoseOnlyInflectionHasNoText()
+        {
+            DefinitionAndInflectionListView list = new DefinitionAndInflectionListView();
+            list.DisplayDefinitions(new[] { new Definition { Text = "a lamp", Inflections = new[] { new Inflection() } } });
+            Assert.Equal("1. \na lamp", list.Items[0]);
+        }
+
+        [Fact]
         public void SortArray_SortsByTextWithCaseIgnored()
         {
             Array sorted = DefinitionListView.AlphabeticDefinitionComparer.SortArray(Lookup("light"));
