@@ -244,8 +244,6 @@ namespace Dictionary_Presentation_Layer
 
             public static Array SortArray(Array array)
             {
-                Array outputArray = array;
-
                 if (array != null)
                 {
                     // AlphabeticDefinitionComparer is instantiated everytime, but it doesn't
@@ -253,10 +251,10 @@ namespace Dictionary_Presentation_Layer
                     // it's safe to instantiate it each time.
                     AlphabeticDefinitionComparer comparer = new AlphabeticDefinitionComparer();             
                     // This just sorts the Array
-                    Array.Sort(outputArray, comparer);
+                    Array.Sort(array, comparer);
                 }
 
-                return outputArray;
+                return array;
             }
         }
     }
